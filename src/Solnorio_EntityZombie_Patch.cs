@@ -26,7 +26,6 @@ internal class Solnorio_EntityZombie_Patch
     {
         private static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
         {
-            int i = 0;
             List<CodeInstruction> code = new List<CodeInstruction>(instructions);
 
             // Every ldc.i4.s in Awake is rewritten, not only one holding 20, so any other short
@@ -35,7 +34,6 @@ internal class Solnorio_EntityZombie_Patch
             {
                 if (code[n].opcode == OpCodes.Ldc_I4_S)
                 {
-                    i++;
                     Solnorio_EntityZombie_Logger.Log("Adjusting 20 to 100");
 
                     // Ldc_I4_S takes an sbyte operand, so 100 fits; a value above 127 would need
@@ -56,7 +54,6 @@ internal class Solnorio_EntityZombie_Patch
     {
         private static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
         {
-            int i = 0;
             List<CodeInstruction> code = new List<CodeInstruction>(instructions);
 
             for (int n = 0; n < code.Count; n++)
@@ -65,7 +62,6 @@ internal class Solnorio_EntityZombie_Patch
                 // the opcode to Ldc_I4, so no instruction is matched twice.
                 if (code[n].opcode == OpCodes.Ldc_I4_1)
                 {
-                    i++;
                     Solnorio_EntityZombie_Logger.Log("Adjusting 1 to 10");
 
                     // The short forms carry no operand, so the opcode must become Ldc_I4 before an
@@ -78,7 +74,6 @@ internal class Solnorio_EntityZombie_Patch
 
                 if (code[n].opcode == OpCodes.Ldc_I4_2)
                 {
-                    i++;
                     Solnorio_EntityZombie_Logger.Log("Adjusting 2 to 1");
 
                     code[n].opcode = OpCodes.Ldc_I4;
@@ -89,7 +84,6 @@ internal class Solnorio_EntityZombie_Patch
 
                 if (code[n].opcode == OpCodes.Ldc_I4_3)
                 {
-                    i++;
                     Solnorio_EntityZombie_Logger.Log("Adjusting 3 to 1");
 
                     code[n].opcode = OpCodes.Ldc_I4;
